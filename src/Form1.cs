@@ -1151,7 +1151,7 @@ namespace LORLANO
         /// </summary>
         private void SetOrgButton_Click(object sender, EventArgs e)
         {
-            Byte[] setorgctrue = { 0xff, 0x05, 0x17, 0xd3, 0x3d, 0x00 };
+            Byte[] setorgctrue = { 0xff, 0x06, 0x17, 0xd3, 0x3d, 0x00 };
             if (serialPort1.IsOpen == true)
             {
                 setorgctrue[5] = CRC_8.CRC8(setorgctrue, 5);
