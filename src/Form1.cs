@@ -417,8 +417,9 @@ namespace LORLANO
                                 // Started on the start byte and stopped only when the frame
                                 // completes. If it ticks first, the partial frame is discarded.
                                 // The form sets no interval for it, so the Windows Forms default
-                                // of 100 ms applies.
-                                ComRcvTimer.Enabled = true;
+                                // of 100 ms applies. A Windows Forms timer ticks only on the
+                                // thread that starts it, so it is set on the UI thread.
+                                this.Invoke(new EventHandler(delegate { ComRcvTimer.Enabled = true; }));
                             }
                         }
                         else
@@ -432,7 +433,7 @@ namespace LORLANO
                             if (Com_fillidx == 2) framelength = ReceiveData;
                             if (framelength == Com_fillidx)
                             {
-                                ComRcvTimer.Enabled = false;
+                                this.Invoke(new EventHandler(delegate { ComRcvTimer.Enabled = false; }));
                                 // A frame is accepted only when CRC8 over all of its bytes,
                                 // including the trailing check byte, comes out zero. Failing
                                 // frames are dropped without notice, and the parser state is still
