@@ -36,7 +36,11 @@ namespace LORLANO.Tests
 
         public App()
         {
-            socat = Process.Start("socat", $"pty,link={Port},raw,echo=0 pty,link={PeerPath},raw,echo=0");
+            File.Delete(Port);
+            File.Delete(PeerPath);
+            // Its output is redirected, so that a socat left behind holds no pipe of the test run.
+            socat = Process.Start(new ProcessStartInfo("socat", $"pty,link={Port},raw,echo=0 pty,link={PeerPath},raw,echo=0")
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             Assert.True(Until(() => File.Exists(Port) && File.Exists(PeerPath)));
             peer = new SerialPort(PeerPath, 115200);
             peer.Open();
@@ -182,10 +186,16 @@ namespace LORLANO.Tests
 
         public void Dispose()
         {
-            Reset();
-            Form.BeginInvoke((Action)Form.Close);
-            peer.Close();
-            socat.Kill();
+            try
+            {
+                Reset();
+                Form.BeginInvoke((Action)Form.Close);
+            }
+            finally
+            {
+                peer.Close();
+                socat.Kill();
+            }
         }
     }
 }

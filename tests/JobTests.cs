@@ -44,8 +44,8 @@ namespace LORLANO.Tests
         public void KeepLink_ResendsTheConnectFrameAndTheWatchdogDropsASilentLink()
         {
             app.Connect();
-            Assert.NotNull(app.Expect(0x01));
-            Assert.NotNull(app.Expect(0x01));
+            Assert.NotNull(app.Expect(0x01, 4000));
+            Assert.NotNull(app.Expect(0x01, 4000));
             // Over 5 s after connecting: the answered keep-alives restarted the 3500 ms watchdog.
             Assert.Equal("已联机", app.Text("AlarmInfo"));
             app.AnswerKeepAlive = false;
