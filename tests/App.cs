@@ -179,7 +179,8 @@ namespace LORLANO.Tests
                 Click("ConnectButton");
                 Expect(0xf1);
                 Send(0xf1);
-                Until(() => Text("AlarmInfo") == "未联机");
+                // The 0xf1 handler closes the port just after the window shows 未联机.
+                Until(() => Text("AlarmInfo") == "未联机" && !PortOpen);
             }
             while (frames.TryTake(out _)) { }
         }

@@ -63,7 +63,7 @@ namespace LORLANO.Tests
             Assert.NotNull(app.Expect(0xf1));
             app.Send(0xf1);
             Assert.True(App.Until(() => app.Text("AlarmInfo") == "未联机"));
-            Assert.False(app.PortOpen);
+            Assert.True(App.Until(() => !app.PortOpen));
             Assert.Equal("联机", app.Text("ConnectButton"));
             Assert.False(app.Enabled("SetTimeButton"));
         }
