@@ -80,40 +80,37 @@ namespace LORLANO.Tests
             Assert.Equal("已用:5, 剩余:996, 容量:1001", app.Text("GDTinfo"));
         }
 
+        /// <summary>Presses 读取日志 on the tab, answers the request with one record frame, and returns the row it shows.</summary>
+        string ReadOneRecord(string page, string button, string grid, byte[] record)
+        {
+            app.Connect();
+            app.ShowTab(page);
+            app.Click(button);
+            Assert.NotNull(app.Expect(record[0]));
+            app.Send(record);
+            Assert.True(App.Until(() => app.RowCount(grid) == 1));
+            return app.Row(grid, 0);
+        }
+
         [Fact]
         public void ReadMoaLog_OneRowPerRecordFrame()
         {
-            app.Connect();
-            app.ShowTab("MOAtabPage");
-            app.Click("MOAGetButton");
-            Assert.NotNull(app.Expect(0x10));
-            app.Send(App.Record(0x10, 7, 0x06, 12, 470.5f, 16, 3.25f, 20, 600, 22, 430, 24, 520));
-            Assert.True(App.Until(() => app.RowCount("dataGridView2") == 1));
-            Assert.Equal("7|25-1-9 8:5:0|连续|600|430|520|470.50|3.25|合格", app.Row("dataGridView2", 0));
+            Assert.Equal("7|25-1-9 8:5:0|连续|600|430|520|470.50|3.25|合格", ReadOneRecord("MOAtabPage", "MOAGetButton", "dataGridView2",
+                App.Record(0x10, 7, 0x06, 12, 470.5f, 16, 3.25f, 20, 600, 22, 430, 24, 520)));
         }
 
         [Fact]
         public void ReadGdtLog_OneRowPerRecordFrame()
         {
-            app.Connect();
-            app.ShowTab("GDTtabPage");
-            app.Click("GDTGetButton");
-            Assert.NotNull(app.Expect(0x12));
-            app.Send(App.Record(0x12, 1005, 0x06, 12, 90.5f, 16, 72, 18, 108, 20, 500));
-            Assert.True(App.Until(() => app.RowCount("dataGridView1") == 1));
-            Assert.Equal("4|25-1-9 8:5:0|连续|500|72|108|90.50|合格", app.Row("dataGridView1", 0));
+            Assert.Equal("4|25-1-9 8:5:0|连续|500|72|108|90.50|合格", ReadOneRecord("GDTtabPage", "GDTGetButton", "dataGridView1",
+                App.Record(0x12, 1005, 0x06, 12, 90.5f, 16, 72, 18, 108, 20, 500)));
         }
 
         [Fact]
         public void ReadMohLog_OneRowPerRecordFrame()
         {
-            app.Connect();
-            app.ShowTab("MOHtabPage");
-            app.Click("MOHGetButton");
-            Assert.NotNull(app.Expect(0x14));
-            app.Send(App.Record(0x14, 2010, 0x04, 12, 1800f, 16, 1.35f, 20, 0f, 24, 1000f));
-            Assert.True(App.Until(() => app.RowCount("dataGridView3") == 1));
-            Assert.Equal("8|25-1-9 8:5:0|DAR|1000|1800|1.35|0", app.Row("dataGridView3", 0));
+            Assert.Equal("8|25-1-9 8:5:0|DAR|1000|1800|1.35|0", ReadOneRecord("MOHtabPage", "MOHGetButton", "dataGridView3",
+                App.Record(0x14, 2010, 0x04, 12, 1800f, 16, 1.35f, 20, 0f, 24, 1000f)));
         }
 
         [Fact]
