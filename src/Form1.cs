@@ -334,7 +334,7 @@ namespace LORLANO
                 }
                 catch (Exception)
                 {
-                    returnvalue = false;
+                    // Left out of the list. The ports that did open before it stay found.
                 }
             }
             if (returnvalue == true)

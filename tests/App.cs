@@ -25,12 +25,19 @@ namespace LORLANO.Tests
     public sealed class App : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
-        public const string Unopenable = "/dev/ttyUSB8";
+        /// <summary>
+        /// Mono lists the newest names in /dev first, so the machine's own /dev/ttyS0 is listed after
+        /// the test port. /dev/null is bound over it until the window has listed the ports, so that it
+        /// cannot be opened as a serial port. tests/run.sh gives the run a mount namespace of its own.
+        /// </summary>
+        public const string Unopenable = "/dev/ttyS0";
         const string PeerPath = "/tmp/lorlano-test-peer";
         readonly Process socat;
         readonly SerialPort peer;
         readonly BlockingCollection<byte[]> frames = new BlockingCollection<byte[]>();
         public Form1 Form { get; private set; }
+        /// <summary>The port that 串口 showed chosen when the window opened.</summary>
+        public readonly string SelectedAtStart;
         /// <summary>While true, the peer answers each connect frame with a 0x01 reply.</summary>
         public volatile bool AnswerKeepAlive = true;
 
@@ -45,15 +52,24 @@ namespace LORLANO.Tests
             peer = new SerialPort(PeerPath, 115200);
             peer.Open();
             new Thread(ReadPeer) { IsBackground = true }.Start();
-            // A name that Mono lists but that is no serial device, so it cannot be opened.
-            File.WriteAllText(Unopenable, "");
+            Run("mount", "--bind /dev/null " + Unopenable);
             new Thread(() =>
             {
                 SerialEvents.Start();
                 typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
             }) { IsBackground = true }.Start();
             Assert.True(Until(() => (Form = OpenForm<Form1>()) != null && Form.Visible, 20000));
-            File.Delete(Unopenable);
+            SelectedAtStart = Ui(() => (string)((ComboBox)Find("comports")).SelectedItem);
+            Run("umount", "--lazy " + Unopenable);
+        }
+
+        static void Run(string command, string arguments)
+        {
+            using (Process process = Process.Start(new ProcessStartInfo(command, arguments) { UseShellExecute = false }))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
         }
 
         void ReadPeer()

@@ -25,6 +25,8 @@ namespace LORLANO.Tests
             string[] ports = app.Ui(() => ((ComboBox)app.Find("comports")).Items.Cast<string>().ToArray());
             Assert.Contains(App.Port, ports);
             Assert.DoesNotContain(App.Unopenable, ports);
+            // The port that could not be opened was listed last: the one that opened is still chosen.
+            Assert.Equal(App.Port, app.SelectedAtStart);
         }
 
         [Fact]
