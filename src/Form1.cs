@@ -352,8 +352,17 @@ namespace LORLANO
             {
                 if (serialPort1.IsOpen == false)
                 {
-                    serialPort1.PortName = comports.SelectedItem.ToString();
-                    serialPort1.Open();
+                    // A port taken by another program or removed since the list was made, or no
+                    // port at all, is reported here. The port then stays closed.
+                    try
+                    {
+                        serialPort1.PortName = comports.SelectedItem.ToString();
+                        serialPort1.Open();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Hint", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
                 }
                 if (serialPort1.IsOpen == true)
                 {
