@@ -1129,12 +1129,13 @@ namespace LORLANO
         {
             //没有连接检测包，也不能回连检测包，直接断开算了。
             System.Threading.Thread.Sleep(100);
-            // Same drain-and-discard sequence as the 0xf1 reply. Here the port is closed before
-            // the controls are updated.
+            // Same drain-and-discard sequence as the 0xf1 reply. Here the port is closed on a
+            // worker thread: Close waits for a running receive handler, which may itself wait in
+            // Invoke for this thread.
             do { } while (serialPort1.BytesToWrite != 0);
             serialPort1.DiscardInBuffer();
             System.Threading.Thread.Sleep(100);
-            serialPort1.Close();
+            new System.Threading.Thread(serialPort1.Close).Start();
             this.Invoke(new EventHandler(delegate
                                             {
                                                 ConnectButton.Text = "联机";

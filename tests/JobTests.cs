@@ -52,7 +52,8 @@ namespace LORLANO.Tests
             Assert.Equal("已联机", app.Text("AlarmInfo"));
             app.AnswerKeepAlive = false;
             Assert.True(App.Until(() => app.Text("AlarmInfo") == "未联机", 6000));
-            Assert.False(app.PortOpen);
+            // The watchdog closes the port on a worker thread.
+            Assert.True(App.Until(() => !app.PortOpen));
             Assert.Equal("联机", app.Text("ConnectButton"));
             Assert.False(app.Enabled("MOAGetButton"));
         }
