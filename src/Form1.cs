@@ -1078,12 +1078,13 @@ namespace LORLANO
                     }
                     sw.WriteLine(str);
                     //写入数据
-                    for (int i = 0; i < TableName.Rows.Count; i++)
+                    for (int i = 0; i < totalCount; i++)
                     {
                         rowRead++;
                         ExportProgressBar.Value = rowRead;
                         // Lets the progress bar repaint. Other queued UI work, such as rows added
-                        // by Invoke, can run between rows; Rows.Count is re-read on each pass.
+                        // by Invoke, can run between rows; only the rows there at the press are
+                        // written.
                         Application.DoEvents();
 
                         string tempStr = "";
@@ -1103,6 +1104,8 @@ namespace LORLANO
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Hint", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ExportProgressBar.Visible = false;
+                    return;
                 }
                 finally
                 {
