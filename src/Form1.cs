@@ -893,29 +893,29 @@ namespace LORLANO
         /// </summary>
         private void SendGetMOARecord()
         {
-            Byte[] getmoarectrue = { 0xff, 0x04, 0x10, 0x00 };
+            Byte[] getmoarecframe = { 0xff, 0x04, 0x10, 0x00 };
             if (serialPort1.IsOpen == true)
             {
-                getmoarectrue[3] = CRC_8.CRC8(getmoarectrue, 3);
-                serialPort1.Write(getmoarectrue, 0, 4);
+                getmoarecframe[3] = CRC_8.CRC8(getmoarecframe, 3);
+                serialPort1.Write(getmoarecframe, 0, 4);
             }
         }
         private void SendGetGDTRecord()
         {
-            Byte[] getgdtrectrue = { 0xff, 0x04, 0x12, 0x00 };
+            Byte[] getgdtrecframe = { 0xff, 0x04, 0x12, 0x00 };
             if (serialPort1.IsOpen == true)
             {
-                getgdtrectrue[3] = CRC_8.CRC8(getgdtrectrue, 3);
-                serialPort1.Write(getgdtrectrue, 0, 4);
+                getgdtrecframe[3] = CRC_8.CRC8(getgdtrecframe, 3);
+                serialPort1.Write(getgdtrecframe, 0, 4);
             }
         }
         private void SendGetMOHRecord()
         {
-            Byte[] getmohrectrue = { 0xff, 0x04, 0x14, 0x00 };
+            Byte[] getmohrecframe = { 0xff, 0x04, 0x14, 0x00 };
             if (serialPort1.IsOpen == true)
             {
-                getmohrectrue[3] = CRC_8.CRC8(getmohrectrue, 3);
-                serialPort1.Write(getmohrectrue, 0, 4);
+                getmohrecframe[3] = CRC_8.CRC8(getmohrecframe, 3);
+                serialPort1.Write(getmohrecframe, 0, 4);
             }
         }
         /// <summary>
@@ -925,29 +925,29 @@ namespace LORLANO
         /// </summary>
         private void SendClearMOARecord()
         {
-            Byte[] clearmoarectrue = { 0xff, 0x06, 0x11, 0xde, 0x00, 0x00 };
+            Byte[] clearmoarecframe = { 0xff, 0x06, 0x11, 0xde, 0x00, 0x00 };
             if (serialPort1.IsOpen == true)
             {
-                clearmoarectrue[5] = CRC_8.CRC8(clearmoarectrue, 5);
-                serialPort1.Write(clearmoarectrue, 0, 6);
+                clearmoarecframe[5] = CRC_8.CRC8(clearmoarecframe, 5);
+                serialPort1.Write(clearmoarecframe, 0, 6);
             }
         }
         private void SendClearGDTRecord()
         {
-            Byte[] cleargdtrectrue = { 0xff, 0x06, 0x13, 0xde, 0x00, 0x00 };
+            Byte[] cleargdtrecframe = { 0xff, 0x06, 0x13, 0xde, 0x00, 0x00 };
             if (serialPort1.IsOpen == true)
             {
-                cleargdtrectrue[5] = CRC_8.CRC8(cleargdtrectrue, 5);
-                serialPort1.Write(cleargdtrectrue, 0, 6);
+                cleargdtrecframe[5] = CRC_8.CRC8(cleargdtrecframe, 5);
+                serialPort1.Write(cleargdtrecframe, 0, 6);
             }
         }
         private void SendClearMOHRecord()
         {
-            Byte[] clearmohrectrue = { 0xff, 0x06, 0x15, 0xde, 0x00, 0x00 };
+            Byte[] clearmohrecframe = { 0xff, 0x06, 0x15, 0xde, 0x00, 0x00 };
             if (serialPort1.IsOpen == true)
             {
-                clearmohrectrue[5] = CRC_8.CRC8(clearmohrectrue, 5);
-                serialPort1.Write(clearmohrectrue, 0, 6);
+                clearmohrecframe[5] = CRC_8.CRC8(clearmohrecframe, 5);
+                serialPort1.Write(clearmohrecframe, 0, 6);
             }
         }
         /// <summary>
@@ -956,19 +956,19 @@ namespace LORLANO
         /// </summary>
         private void SetTimeButton_Click(object sender, EventArgs e)
         {
-            Byte[] settimectrue = { 0xff, 0x0a, 0xa2, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+            Byte[] settimeframe = { 0xff, 0x0a, 0xa2, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             if (serialPort1.IsOpen == true)
             {
                 // Same encoding as the record year field: year minus 2000 in one byte. An int
                 // outside 0..255 wraps when cast to Byte.
-                settimectrue[3] = (Byte)(DateTime.Now.Year - 2000);
-                settimectrue[4] = (Byte)(DateTime.Now.Month);
-                settimectrue[5] = (Byte)(DateTime.Now.Day);
-                settimectrue[6] = (Byte)(DateTime.Now.Hour);
-                settimectrue[7] = (Byte)(DateTime.Now.Minute);
-                settimectrue[8] = (Byte)(DateTime.Now.Second);
-                settimectrue[9] = CRC_8.CRC8(settimectrue, 9);
-                serialPort1.Write(settimectrue, 0, 10);
+                settimeframe[3] = (Byte)(DateTime.Now.Year - 2000);
+                settimeframe[4] = (Byte)(DateTime.Now.Month);
+                settimeframe[5] = (Byte)(DateTime.Now.Day);
+                settimeframe[6] = (Byte)(DateTime.Now.Hour);
+                settimeframe[7] = (Byte)(DateTime.Now.Minute);
+                settimeframe[8] = (Byte)(DateTime.Now.Second);
+                settimeframe[9] = CRC_8.CRC8(settimeframe, 9);
+                serialPort1.Write(settimeframe, 0, 10);
             }
         }
 
@@ -1165,11 +1165,11 @@ namespace LORLANO
         /// </summary>
         private void SetOrgButton_Click(object sender, EventArgs e)
         {
-            Byte[] setorgctrue = { 0xff, 0x06, 0x17, 0xd3, 0x3d, 0x00 };
+            Byte[] setorgframe = { 0xff, 0x06, 0x17, 0xd3, 0x3d, 0x00 };
             if (serialPort1.IsOpen == true)
             {
-                setorgctrue[5] = CRC_8.CRC8(setorgctrue, 5);
-                serialPort1.Write(setorgctrue, 0, 6);
+                setorgframe[5] = CRC_8.CRC8(setorgframe, 5);
+                serialPort1.Write(setorgframe, 0, 6);
             }
         }
 
