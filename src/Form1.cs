@@ -564,46 +564,46 @@ namespace LORLANO
                                                                     // shifts the data.
                                                                     DataRow drnew = dataSet1.Tables[0].NewRow();
 
-                                                                    drnew.SetField((int)0, the_moaRecordUnion.m_RecID);
+                                                                    drnew.SetField(0, the_moaRecordUnion.m_RecID);
 
                                                                     // Time fields are joined without zero padding, and
                                                                     // the year is the byte as sent (year minus 2000).
                                                                     // For example, bytes 25,1,9,8,5,0 give "25-1-9
                                                                     // 8:5:0".
                                                                     string strday = the_moaRecordUnion.m_timeYY.ToString() + "-" + the_moaRecordUnion.m_timeMM + "-" + the_moaRecordUnion.m_timeDD + " " + the_moaRecordUnion.m_timehh + ":" + the_moaRecordUnion.m_timemm + ":" + the_moaRecordUnion.m_timess;
-                                                                    drnew.SetField((int)1, strday);
+                                                                    drnew.SetField(1, strday);
 
                                                                     // Bit 0x02 of the flag marks a continuous test. Only
                                                                     // then is the preset voltage shown; a single test
                                                                     // writes 0.
                                                                     if ((the_moaRecordUnion.m_RecFlag & 0x02) == 0x02)
                                                                     {
-                                                                        drnew.SetField((int)2, "连续");
-                                                                        drnew.SetField((int)3, the_moaRecordUnion.m_PresetVol.ToString());
+                                                                        drnew.SetField(2, "连续");
+                                                                        drnew.SetField(3, the_moaRecordUnion.m_PresetVol.ToString());
                                                                     }
                                                                     else
                                                                     {
-                                                                        drnew.SetField((int)2, "单次");
-                                                                        drnew.SetField((int)3, 0.ToString());
+                                                                        drnew.SetField(2, "单次");
+                                                                        drnew.SetField(3, 0.ToString());
                                                                     }
-                                                                    drnew.SetField((int)4, the_moaRecordUnion.m_EVolL.ToString());
-                                                                    drnew.SetField((int)5, the_moaRecordUnion.m_EVolH.ToString());
-                                                                    drnew.SetField((int)6, the_moaRecordUnion.m_U1mA.ToString());
-                                                                    drnew.SetField((int)7, the_moaRecordUnion.m_LeakageI.ToString());
+                                                                    drnew.SetField(4, the_moaRecordUnion.m_EVolL.ToString());
+                                                                    drnew.SetField(5, the_moaRecordUnion.m_EVolH.ToString());
+                                                                    drnew.SetField(6, the_moaRecordUnion.m_U1mA.ToString());
+                                                                    drnew.SetField(7, the_moaRecordUnion.m_LeakageI.ToString());
                                                                     // Bits 0x0C decide the verdict: 00 fails, 04 passes,
                                                                     // 0C is unknown. A value of 08 matches none of the
                                                                     // branches, so the column stays empty.
                                                                     if ((the_moaRecordUnion.m_RecFlag & 0x0C) == 0x00)
                                                                     {
-                                                                        drnew.SetField((int)8, "不合格");
+                                                                        drnew.SetField(8, "不合格");
                                                                     }
                                                                     else if ((the_moaRecordUnion.m_RecFlag & 0x0C) == 0x04)
                                                                     {
-                                                                        drnew.SetField((int)8, "合格");
+                                                                        drnew.SetField(8, "合格");
                                                                     }
                                                                     else if ((the_moaRecordUnion.m_RecFlag & 0x0C) == 0x0C)
                                                                     {
-                                                                        drnew.SetField((int)8, "未知");
+                                                                        drnew.SetField(8, "未知");
                                                                     }
 
                                                                     dataSet1.Tables[0].Rows.Add(drnew);
@@ -645,39 +645,39 @@ namespace LORLANO
                                                                     // negative number that the ushort column rejects.
                                                                     // The exception travels back through Invoke to the
                                                                     // catch below.
-                                                                    drnew.SetField((int)0, (Int32)(the_gdtRecordUnion.m_RecID - 0x3e9));
+                                                                    drnew.SetField(0, the_gdtRecordUnion.m_RecID - 0x3e9);
 
                                                                     string strday = the_gdtRecordUnion.m_timeYY.ToString() + "-" + the_gdtRecordUnion.m_timeMM + "-" + the_gdtRecordUnion.m_timeDD + " " + the_gdtRecordUnion.m_timehh + ":" + the_gdtRecordUnion.m_timemm + ":" + the_gdtRecordUnion.m_timess;
-                                                                    drnew.SetField((int)1, strday);
+                                                                    drnew.SetField(1, strday);
 
                                                                     if ((the_gdtRecordUnion.m_RecFlag & 0x02) == 0x02)
                                                                     {
-                                                                        drnew.SetField((int)2, "连续");
+                                                                        drnew.SetField(2, "连续");
                                                                         // In the GDT table the preset voltage is the last
                                                                         // column, index 7, not the fourth as in the MOA
                                                                         // table.
-                                                                        drnew.SetField((int)7, the_gdtRecordUnion.m_PresetVol.ToString());
+                                                                        drnew.SetField(7, the_gdtRecordUnion.m_PresetVol.ToString());
                                                                     }
                                                                     else
                                                                     {
-                                                                        drnew.SetField((int)2, "单次");
-                                                                        drnew.SetField((int)7, 0.ToString());
+                                                                        drnew.SetField(2, "单次");
+                                                                        drnew.SetField(7, 0.ToString());
                                                                     }
 
-                                                                    drnew.SetField((int)3, the_gdtRecordUnion.m_EVolL.ToString());
-                                                                    drnew.SetField((int)4, the_gdtRecordUnion.m_EVolH.ToString());
-                                                                    drnew.SetField((int)5, the_gdtRecordUnion.m_VDCspark.ToString());
+                                                                    drnew.SetField(3, the_gdtRecordUnion.m_EVolL.ToString());
+                                                                    drnew.SetField(4, the_gdtRecordUnion.m_EVolH.ToString());
+                                                                    drnew.SetField(5, the_gdtRecordUnion.m_VDCspark.ToString());
                                                                     if ((the_gdtRecordUnion.m_RecFlag & 0x0C) == 0x00)
                                                                     {
-                                                                        drnew.SetField((int)6, "不合格");
+                                                                        drnew.SetField(6, "不合格");
                                                                     }
                                                                     else if ((the_gdtRecordUnion.m_RecFlag & 0x0C) == 0x04)
                                                                     {
-                                                                        drnew.SetField((int)6, "合格");
+                                                                        drnew.SetField(6, "合格");
                                                                     }
                                                                     else if ((the_gdtRecordUnion.m_RecFlag & 0x0C) == 0x0C)
                                                                     {
-                                                                        drnew.SetField((int)6, "未知");
+                                                                        drnew.SetField(6, "未知");
                                                                     }
 
                                                                     dataSet2.Tables[0].Rows.Add(drnew);
@@ -716,30 +716,30 @@ namespace LORLANO
 
                                                                   // The record ID is shown offset by 0x7d2 (2002), so
                                                                   // ID 2010 appears as 8.
-                                                                  drnew.SetField((int)0, (Int32)(the_mohRecordUnion.m_RecID - 0x7d2));
+                                                                  drnew.SetField(0, the_mohRecordUnion.m_RecID - 0x7d2);
 
                                                                   string strday = the_mohRecordUnion.m_timeYY.ToString() + "-" + the_mohRecordUnion.m_timeMM + "-" + the_mohRecordUnion.m_timeDD + " " + the_mohRecordUnion.m_timehh + ":" + the_mohRecordUnion.m_timemm + ":" + the_mohRecordUnion.m_timess;
-                                                                  drnew.SetField((int)1, strday);
+                                                                  drnew.SetField(1, strday);
 
                                                                   // Bits 0x06 select the mode: 02 R15s, 04 DAR, 06 PI.
                                                                   // A value of 00 leaves the mode column empty.
                                                                   if ((the_mohRecordUnion.m_RecFlag & 0x06) == 0x02)
                                                                   {
-                                                                      drnew.SetField((int)2, "R15s");
+                                                                      drnew.SetField(2, "R15s");
                                                                   }
                                                                   else if ((the_mohRecordUnion.m_RecFlag & 0x06) == 0x04)
                                                                   {
-                                                                      drnew.SetField((int)2, "DAR");
+                                                                      drnew.SetField(2, "DAR");
                                                                   }
                                                                   else if ((the_mohRecordUnion.m_RecFlag & 0x06) == 0x06)
                                                                   {
-                                                                      drnew.SetField((int)2, "PI");
+                                                                      drnew.SetField(2, "PI");
                                                                   }
                                                                   // m_con1 and m_con2 are decoded but never shown.
-                                                                  drnew.SetField((int)3, the_mohRecordUnion.m_testVol.ToString());
-                                                                  drnew.SetField((int)4, the_mohRecordUnion.m_res.ToString());
-                                                                  drnew.SetField((int)5, the_mohRecordUnion.m_dar.ToString());
-                                                                  drnew.SetField((int)6, the_mohRecordUnion.m_pi.ToString());
+                                                                  drnew.SetField(3, the_mohRecordUnion.m_testVol.ToString());
+                                                                  drnew.SetField(4, the_mohRecordUnion.m_res.ToString());
+                                                                  drnew.SetField(5, the_mohRecordUnion.m_dar.ToString());
+                                                                  drnew.SetField(6, the_mohRecordUnion.m_pi.ToString());
 
                                                                   dataSet3.Tables[0].Rows.Add(drnew);
                                                                   drnew.AcceptChanges();
@@ -1047,7 +1047,7 @@ namespace LORLANO
 
             if (s.ShowDialog() == DialogResult.OK)
             {
-                string file = s.FileName.ToString();
+                string file = s.FileName;
                 int totalCount;
                 int rowRead = 0;
                 totalCount = TableName.Rows.Count;
@@ -1074,7 +1074,7 @@ namespace LORLANO
                         }
                         // Header cells are the DataColumn names, not the grid captions, so units
                         // such as "(V)" do not appear in the file.
-                        str += TableName.Columns[j].ColumnName.ToString();
+                        str += TableName.Columns[j].ColumnName;
                     }
                     sw.WriteLine(str);
                     //写入数据
