@@ -316,17 +316,17 @@ namespace LORLANO
             bool returnvalue = false;
             string[] aryPortNames;  //用于存放端口的数组
             aryPortNames = System.IO.Ports.SerialPort.GetPortNames(); //获取串口
-            foreach (string portnames in aryPortNames)
+            foreach (string portname in aryPortNames)
             {
                 try
                 {
                     // The using block disposes the probe port even when Open throws.
-                    using (SerialPort com1 = new SerialPort(portnames))
+                    using (SerialPort com1 = new SerialPort(portname))
                     {
                         com1.Open();
                         if (com1.IsOpen)
                         {
-                            comports.Items.Add(portnames);  //添加能打开的端口进去
+                            comports.Items.Add(portname);  //添加能打开的端口进去
                             com1.Close();
                             returnvalue = true;
                         }
@@ -584,7 +584,7 @@ namespace LORLANO
                                                                     else
                                                                     {
                                                                         drnew.SetField(2, "单次");
-                                                                        drnew.SetField(3, 0.ToString());
+                                                                        drnew.SetField(3, "0");
                                                                     }
                                                                     drnew.SetField(4, the_moaRecordUnion.m_EVolL.ToString());
                                                                     drnew.SetField(5, the_moaRecordUnion.m_EVolH.ToString());
@@ -661,7 +661,7 @@ namespace LORLANO
                                                                     else
                                                                     {
                                                                         drnew.SetField(2, "单次");
-                                                                        drnew.SetField(7, 0.ToString());
+                                                                        drnew.SetField(7, "0");
                                                                     }
 
                                                                     drnew.SetField(3, the_gdtRecordUnion.m_EVolL.ToString());
@@ -1032,7 +1032,7 @@ namespace LORLANO
         }
 
         //默认参数FileName为Excel文件名。
-        public void ExportDataToExcel(DataTable TableName, string FileName)
+        public void ExportDataToExcel(DataTable Table, string FileName)
         {
             // Writes tab-separated text under the .xls filter. Cancelling the dialog writes
             // nothing.
@@ -1048,17 +1048,14 @@ namespace LORLANO
             if (s.ShowDialog() == DialogResult.OK)
             {
                 string file = s.FileName;
-                int totalCount;
-                int rowRead = 0;
-                totalCount = TableName.Rows.Count;
+                int totalCount = Table.Rows.Count;
                 // The bar's maximum equals the row count. An empty table still produces a file
                 // holding just the header line.
                 ExportProgressBar.Maximum = totalCount;
                 ExportProgressBar.Visible = true;
 
 
-                Stream myStream;
-                myStream = s.OpenFile();
+                Stream myStream = s.OpenFile();
                 // GB2312 encoding is needed so that the Chinese column names and verdict text
                 // survive.
                 StreamWriter sw = new StreamWriter(myStream, Encoding.GetEncoding("gb2312"));
@@ -1066,7 +1063,7 @@ namespace LORLANO
                 try
                 {
                     //write columns name
-                    for (int j = 0; j < TableName.Columns.Count; j++)
+                    for (int j = 0; j < Table.Columns.Count; j++)
                     {
                         if (j > 0)
                         {
@@ -1074,27 +1071,26 @@ namespace LORLANO
                         }
                         // Header cells are the DataColumn names, not the grid captions, so units
                         // such as "(V)" do not appear in the file.
-                        str += TableName.Columns[j].ColumnName;
+                        str += Table.Columns[j].ColumnName;
                     }
                     sw.WriteLine(str);
                     //写入数据
                     for (int i = 0; i < totalCount; i++)
                     {
-                        rowRead++;
-                        ExportProgressBar.Value = rowRead;
+                        ExportProgressBar.Value = i + 1;
                         // Lets the progress bar repaint. Other queued UI work, such as rows added
                         // by Invoke, can run between rows; only the rows there at the press are
                         // written.
                         Application.DoEvents();
 
                         string tempStr = "";
-                        for (int j = 0; j < TableName.Columns.Count; j++)
+                        for (int j = 0; j < Table.Columns.Count; j++)
                         {
                             if (j > 0)
                             {
                                 tempStr += "\t";
                             }
-                            tempStr += TableName.Rows[i][j].ToString();
+                            tempStr += Table.Rows[i][j].ToString();
                         }
                         sw.WriteLine(tempStr);
                     }
