@@ -15,10 +15,10 @@ namespace LORLANO
         /// <summary>
         /// Reflects the port probe made when the form loads.
         /// </summary>
-        public bool HavePort1
+        public bool HavePort
         {
-            get { return HavePort; }
-            set { HavePort = value; }
+            get { return havePort; }
+            set { havePort = value; }
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace LORLANO
 
         /// <summary>
         /// Record layout for 0x10 frames. The Single at offset 12 spans bytes 12 to 15, and the
-        /// Single at 16 spans 16 to 19. Bytes 10, 11 and 26 onward have no named field. SizeConst
+        /// Single at 16 spans 16 to 19. Bytes 10, 11 and 26 onward have no named field. Size = 16
         /// aside, explicit offsets past 16 still extend the struct.
         /// </summary>
         [StructLayout(LayoutKind.Explicit, Size = 16)]
@@ -297,7 +297,7 @@ namespace LORLANO
         /// Stays 0 until the second byte of a frame has arrived.
         /// </summary>
         public Int16 framelength = 0;
-        private bool HavePort = false;
+        private bool havePort = false;
         public Form1()
         {
             InitializeComponent();
@@ -305,7 +305,7 @@ namespace LORLANO
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            HavePort = IsPortOpen();
+            havePort = IsPortOpen();
         }
         /// <summary>
         /// Lists only the ports that can be opened right now. Each one is opened and closed as a
