@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LORLANO.Tests
 {
-    /// <summary>One short test a job of ../shared/PROJECT.md, through the window as a user drives it.</summary>
+    /// <summary>One short test for each thing the program does, through the window as a user drives it.</summary>
     [Collection("app")]
     public class JobTests
     {
